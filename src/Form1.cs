@@ -50,8 +50,8 @@ namespace LocReport {
                 return true;
 
             //MSSQL Connection
-            string provider = "System.Data.SqlClient";
-            string connectionString = "server=dbserver.example;database=Northwind;Integrated Security = SSPI";
+            string provider = Properties.Settings.Default.Provider;
+            string connectionString = Properties.Settings.Default.ConnectionString;
             // The provider is looked up by invariant name, so the rest of the class uses only the
             // Db* base types.
             DbProviderFactory dbFactory = DbProviderFactories.GetFactory(provider);
