@@ -44,9 +44,9 @@ namespace LocReport {
         /// </summary>
         /// <returns>True if connection has been established.</returns>
         private bool getConnection() {
-            // The connection and its command are created once and reused for every later call, so
-            // a non-null cnn also means cmd is set.
-            if (cnn != null)
+            // The connection and its command are created once and reused while the connection is
+            // open, so an open cnn also means cmd is set.
+            if (cnn != null && cnn.State == ConnectionState.Open)
                 return true;
 
             //MSSQL Connection

@@ -41,13 +41,25 @@ namespace LocReport.Tests {
             }
         }
 
+        /// <summary>
+        /// Ends the program's connections to the database from the server's side, as a restart does.
+        /// </summary>
+        public void DropConnections() {
+            using (DbConnection cnn = Open())
+            using (DbCommand cmd = cnn.CreateCommand()) {
+                cmd.CommandText = "SELECT pg_terminate_backend(pid) FROM pg_stat_activity WHERE datname = current_database() AND pid <> pg_backend_pid()";
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         public void Dispose() {
             Write(saved.ToArray());
         }
 
         private static DbConnection Open() {
             DbConnection cnn = DbProviderFactories.GetFactory(Settings.Default.Provider).CreateConnection();
-            cnn.ConnectionString = Settings.Default.ConnectionString;
+            // Unpooled, so that no connection of the tests' own is left for DropConnections to end.
+            cnn.ConnectionString = Settings.Default.ConnectionString + ";Pooling=false";
             cnn.Open();
             return cnn;
         }

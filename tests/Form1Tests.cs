@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using LocReport.Properties;
 using Microsoft.Reporting.WinForms;
 using Xunit;
 
@@ -35,6 +36,28 @@ namespace LocReport.Tests {
                 customers.Write();
                 Click(form, "btnGetData");
                 Assert.Empty(Cells(grid));
+            }
+        }
+
+        [Fact]
+        public void GetDataWorksOnceTheDatabaseIsBack() {
+            string connectionString = Settings.Default.ConnectionString;
+            using (Form1 form = Shown()) {
+                DataGridView grid = (DataGridView)form.Controls["dataGridView1"];
+                Settings.Default["ConnectionString"] = connectionString + ";Port=1";
+                try {
+                    Assert.ThrowsAny<Exception>(() => Click(form, "btnGetData"));
+                }
+                finally {
+                    Settings.Default["ConnectionString"] = connectionString;
+                }
+                Click(form, "btnGetData");
+                Assert.Equal(rows, Cells(grid));
+
+                customers.DropConnections();
+                Assert.ThrowsAny<Exception>(() => Click(form, "btnGetData"));
+                Click(form, "btnGetData");
+                Assert.Equal(rows, Cells(grid));
             }
         }
 
