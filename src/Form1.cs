@@ -78,7 +78,7 @@ namespace LocReport {
         /// </summary>
         /// <returns>True on success.</returns>
         private bool getData() {
-            bool ret = getReportDataSet(ref dsReport, dataSetName, dataTableName);
+            getReportDataSet(ref dsReport, dataSetName, dataTableName);
             // Tables[0] is the single table that dataReadertoDataset adds.
             dataGridView1.DataSource = dsReport.Tables[0];
             return true;
@@ -189,7 +189,7 @@ namespace LocReport {
         /// </summary>
         /// <returns>True on success.</returns>
         private bool generateSchema() {
-            bool ret = getReportDataSet(ref dsReport, dataSetName, dataTableName);
+            getReportDataSet(ref dsReport, dataSetName, dataTableName);
             string schemaName = getProjectSourcePath() + "\\Report1.xsd";
             // WriteXmlSchema overwrites an existing Report1.xsd.
             dsReport.WriteXmlSchema(schemaName);
@@ -211,7 +211,7 @@ namespace LocReport {
         /// </summary>
         /// <returns>True on success.</returns>
         private bool generateXMLData() {
-            bool ret = getReportDataSet(ref dsReport, dataSetName, dataTableName);
+            getReportDataSet(ref dsReport, dataSetName, dataTableName);
             string xmlName = getProjectSourcePath() + "\\Report1.xml";
             // WriteXml with no mode writes the rows only, without the schema.
             dsReport.WriteXml(xmlName);
@@ -221,7 +221,7 @@ namespace LocReport {
 
         private void btnRunLocalReport2_Click(object sender, EventArgs e) {
             // Data is fetched again on each click, so the report shows the current table contents.
-            bool ret = getReportDataSet(ref dsReport, dataSetName, dataTableName);
+            getReportDataSet(ref dsReport, dataSetName, dataTableName);
             string reportPath = getProjectSourcePath() + "\\Report1.rdlc";
             ReportViewerForm frm = new ReportViewerForm();
             // The source name becomes "DSCUSTOMERS_CUSTOMERTABLE". It must match the data set name
